@@ -16,7 +16,7 @@ namespace EVLALIO.WinSys
         /// </summary>
         /// <param name="值">值</param>
         /// <param name="模糊">是否用于LIKE</param>
-        private static string fn转义过滤值(string 值, bool 模糊) {
+        internal static string fn转义过滤值(string 值, bool 模糊) {
             if (值 == null) {
                 return String.Empty;
             }
@@ -69,12 +69,14 @@ namespace EVLALIO.WinSys
                 if (名称 != "") { strb.Append(" AND 专业名称 LIKE '%" + fn转义过滤值(名称.Trim(), true) + "%'"); }
                 if (查询码 != "") { strb.Append(" AND 查询码 LIKE '%" + fn转义过滤值(查询码.Trim(), true) + "%'"); }
 
-                vwXF专业.RowFilter = strb.ToString();
-
                 // The member is cleared before the view is bound, since the designer binds the
                 // table by name and a DataView exposes no such member.
                 this.dataSource.DataMember = "";
                 this.dataSource.DataSource = vwXF专业;
+
+                // The filter is set after binding, because Mono's BindingSource clears the filter of
+                // a view that it is given.
+                vwXF专业.RowFilter = strb.ToString();
             } catch (Exception ex) {
                 throw ExceptionPolicy.ProcessUnhandledException(ex);
             }

@@ -281,7 +281,7 @@ namespace EVLALIO.WinSys
             // 
             // 输入码
             // 
-            this.输入码.DataPropertyName = "输入码";
+            this.输入码.DataPropertyName = "查询码";
             this.输入码.HeaderText = "输入码";
             this.输入码.Name = "输入码";
             this.输入码.ReadOnly = true;

@@ -110,12 +110,14 @@ namespace EVLALIO.WinSys
                     strFilter.Append(" AND 查询码 LIKE '%"+fn过滤值(查询码.Trim(), true)+"%'");
                 }
 
-                dvXF班级.RowFilter = strFilter.ToString();
-
                 // DataMember is reset before DataSource is switched to the view, because the view
                 // has no "XF班级" member to bind to.
                 this.dataSource.DataMember = "";
                 this.dataSource.DataSource = dvXF班级;
+
+                // The filter is set after binding, because Mono's BindingSource clears the filter of
+                // a view that it is given.
+                dvXF班级.RowFilter = strFilter.ToString();
             }
             catch (Exception ex)
             {

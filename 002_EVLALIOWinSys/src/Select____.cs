@@ -42,22 +42,24 @@ namespace EVLALIO.WinSys {
           //编码
           v.Append(" 1=1 ");
           // The code must match exactly, while name and lookup code match any substring. Quotes
-          // are doubled so input such as O'x stays a literal inside the filter.
+          // are doubled, and in LIKE the wildcards and brackets are escaped, so input such as O'x
+          // or 5% stays a literal inside the filter.
           if (编码 != "") v.Append(" AND 收费类别编码 = '" + 编码.Trim().Replace("'", "''") + "'");
 
           //名称
-          if (名称 != "") v.Append(" AND 收费类别名称 LIKE '%" + 名称.Trim().Replace("'", "''") + "%'");
+          if (名称 != "") v.Append(" AND 收费类别名称 LIKE '%" + Select专业.fn转义过滤值(名称.Trim(), true) + "%'");
 
           //查询码
-          if (查询码 != "") v.Append(" AND 查询码 LIKE '%" + 查询码.Trim().Replace("'", "''") + "%'");
-
-          //设置查询条件
-          dv.RowFilter = v.ToString();
+          if (查询码 != "") v.Append(" AND 查询码 LIKE '%" + Select专业.fn转义过滤值(查询码.Trim(), true) + "%'");
 
           //设置数据绑定
           this.dataSource.DataMember = "";
           // Binds directly to the filtered view, so DataMember is cleared first.
           this.dataSource.DataSource = dv;
+
+          //设置查询条件
+          // Set after binding, because Mono's BindingSource clears the filter of a view it is given.
+          dv.RowFilter = v.ToString();
         }
       } catch (Exception v) {
         throw Pub.ExceptionPolicy.ProcessUnhandledException(v);

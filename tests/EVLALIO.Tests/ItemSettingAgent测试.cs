@@ -1,0 +1,94 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using EVLALIO.Common;
+using EVLALIO.WinSys;
+using Pub.WinForm;
+using Xunit;
+
+namespace EVLALIO.Tests
+{
+    /// <summary>
+    /// 收费项目代理：表格标题和实收费用的分配
+    /// </summary>
+    public class ItemSettingAgent测试 : 测试基类
+    {
+        private readonly ItemSettingAgent agent;
+
+        public ItemSettingAgent测试()
+        {
+            this.agent = new ItemSettingAgent();
+        }
+
+        /// <summary>
+        /// 应收费用记录，依次为项目1至项目5的应收金额，null 为空
+        /// </summary>
+        private static DataRow fn应收(params object[] 金额)
+        {
+            DataTable dt = new DataTable();
+            for (int i = 1; i <= 5; i++)
+            {
+                dt.Columns.Add("项目" + i, typeof(decimal));
+            }
+            foreach (string 列 in new[] { "应收合计", "实收合计", "欠费" })
+            {
+                dt.Columns.Add(列, typeof(decimal));
+            }
+            DataRow dr = dt.NewRow();
+            for (int i = 0; i < 金额.Length; i++)
+            {
+                dr[i] = 金额[i] ?? System.DBNull.Value;
+            }
+            dr["应收合计"] = 金额.Where(m => m != null).Sum(m => (decimal)(int)m);
+            dt.Rows.Add(dr);
+            return dr;
+        }
+
+        /// <summary>
+        /// 收一笔款或退一笔款，返回新实收记录
+        /// </summary>
+        private DataRow fn收款(DataRow dr应收, DataXF实收费用 ds实收, decimal 金额)
+        {
+            DataRow dr新实收 = new DataXF实收费用().XF实收费用.NewRow();
+            this.agent.fn设置实收费用(dr应收, ds实收, dr新实收, 金额);
+            return dr新实收;
+        }
+
+        private static object[] fn项目(DataRow dr)
+        {
+            return Enumerable.Range(1, 5).Select(i => dr["项目" + i]).ToArray();
+        }
+
+        [Fact]
+        public void 标题为收费项目名称_没有名称的项目隐藏()
+        {
+            DataTableEditor dte = new DataTableEditor();
+            foreach (string 列 in new[] { "项目1", "项目2", "项目3", "项目4", "项目5", "合计" })
+            {
+                dte.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = 列, HeaderText = 列, Name = 列 });
+            }
+            this.agent.SettingTitles(dte);
+            Assert.Equal(new[] { "学费", "住宿费", "书费", "项目4", "杂费", "合计" }, dte.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal(new[] { true, true, true, false, true, true }, dte.Columns.Cast<DataGridViewColumn>().Select(c => c.Visible));
+        }
+
+        [Fact]
+        public void 收款按扣款顺序分配_退款先退最后的项目()
+        {
+            DataRow dr应收 = fn应收(1000, 500, 200);
+            DataXF实收费用 ds实收 = new DataXF实收费用();
+            DataRow dr收款 = this.fn收款(dr应收, ds实收, 800);
+            Assert.Equal(new object[] { 300m, 500m, System.DBNull.Value, System.DBNull.Value, System.DBNull.Value }, fn项目(dr收款));
+            Assert.Equal(800m, dr收款["合计"]);
+            Assert.Equal(800m, dr应收["实收合计"]);
+            Assert.Equal(900m, dr应收["欠费"]);
+
+            ds实收.XF实收费用.Rows.Add(dr收款.ItemArray);
+            DataRow dr退款 = this.fn收款(dr应收, ds实收, -200);
+            Assert.Equal(new object[] { -200m, System.DBNull.Value, System.DBNull.Value, System.DBNull.Value, System.DBNull.Value }, fn项目(dr退款));
+            Assert.Equal(-200m, dr退款["合计"]);
+            Assert.Equal(600m, dr应收["实收合计"]);
+            Assert.Equal(1100m, dr应收["欠费"]);
+        }
+    }
+}
