@@ -64,5 +64,33 @@ namespace EVLALIO.Tests
             Assert.Equal(1, 预览.Controls.OfType<DataGridView>().Single().RowCount);
             Assert.Empty(this.消息);
         }
+
+        [Fact]
+        public void 报表文件不存在时提示且不打印()
+        {
+            string 报表 = Path.Combine(Application.StartupPath, "Reports", "XF", "rpt学生收费发票.rdlc");
+            File.Move(报表, 报表 + ".bak");
+            try
+            {
+                DataXF实收费用 ds = fn实收(20m);
+                Assert.Equal("", fn打印(ds, false));
+                Assert.Contains("报表不存在", Assert.Single(this.消息));
+                Assert.Equal(DBNull.Value, ds.XF实收费用.Rows[0]["合计大写"]);
+            }
+            finally
+            {
+                File.Move(报表 + ".bak", 报表);
+            }
+        }
+
+        [Fact]
+        public void 询问纸张时回答否不打印_回答是打印()
+        {
+            this.回答 = DialogResult.No;
+            Assert.Equal("", fn打印(fn实收(20m), true));
+            this.回答 = DialogResult.Yes;
+            Assert.Contains("合计大写=贰拾元整", fn打印(fn实收(20m), true));
+            Assert.Equal(2, this.消息.Count(m => m.Contains("请检查打印机上的纸张")));
+        }
     }
 }

@@ -90,5 +90,41 @@ namespace EVLALIO.Tests
             Assert.Equal(600m, dr应收["实收合计"]);
             Assert.Equal(1100m, dr应收["欠费"]);
         }
+
+        [Fact]
+        public void 收款跳过应收为空和已付清的项目_计入以前的实收()
+        {
+            DataRow dr应收 = fn应收(1000, null, 200);
+            DataXF实收费用 ds实收 = new DataXF实收费用();
+            ds实收.XF实收费用.Rows.Add(1000m, null, null, null, null, 1000m);
+            DataRow dr收款 = this.fn收款(dr应收, ds实收, 150);
+            Assert.Equal(new object[] { System.DBNull.Value, System.DBNull.Value, 150m, System.DBNull.Value, System.DBNull.Value }, fn项目(dr收款));
+            Assert.Equal(150m, dr收款["合计"]);
+            Assert.Equal(1150m, dr应收["实收合计"]);
+            Assert.Equal(50m, dr应收["欠费"]);
+        }
+
+        [Fact]
+        public void 收款超过全部应收时只收到应收为止_没有名称或扣款顺序的项目不参与()
+        {
+            DataRow dr应收 = fn应收(1000, 500, 200, 300, 400);
+            DataRow dr收款 = this.fn收款(dr应收, new DataXF实收费用(), 5000);
+            Assert.Equal(new object[] { 1000m, 500m, 200m, System.DBNull.Value, System.DBNull.Value }, fn项目(dr收款));
+            Assert.Equal(1700m, dr收款["合计"]);
+            Assert.Equal(700m, dr应收["欠费"]);
+        }
+
+        [Fact]
+        public void 退款超过最后项目的实收时退到前一项目()
+        {
+            DataRow dr应收 = fn应收(1000, 500, 200);
+            DataXF实收费用 ds实收 = new DataXF实收费用();
+            ds实收.XF实收费用.Rows.Add(300m, 500m, null, null, null, 800m);
+            DataRow dr退款 = this.fn收款(dr应收, ds实收, -400);
+            Assert.Equal(new object[] { -300m, -100m, System.DBNull.Value, System.DBNull.Value, System.DBNull.Value }, fn项目(dr退款));
+            Assert.Equal(-400m, dr退款["合计"]);
+            Assert.Equal(400m, dr应收["实收合计"]);
+            Assert.Equal(1300m, dr应收["欠费"]);
+        }
     }
 }

@@ -82,6 +82,23 @@ namespace EVLALIO.Tests
         }
 
         /// <summary>
+        /// 执行一条 SQL，值依次为参数 @p0、@p1……
+        /// </summary>
+        protected static void fn执行(string sql, params object[] 值)
+        {
+            using (NpgsqlConnection conn = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["EVLALIO"].ConnectionString))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i < 值.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("p" + i, 值[i]);
+                }
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// 按名称找窗口中的控件
         /// </summary>
         protected static T fn控件<T>(Control 窗口, string 名称) where T : Control

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using EVLALIO.WinSys;
@@ -21,6 +22,16 @@ namespace EVLALIO.Tests
             窗口.SelectTable.CurrentCell = 窗口.SelectTable.Rows[行号].Cells[1];
             fn控件<Button>(窗口, "btn确定").PerformClick();
             return 窗口.DialogResult;
+        }
+
+        /// <summary>
+        /// 名称和查询码中含引号、百分号和方括号的行
+        /// </summary>
+        private static readonly Dictionary<string, string> 特殊行 = new Dictionary<string, string> { { "班级", "B05" }, { "专业", "Z03" }, { "收费类别", "L03" } };
+
+        private static DataSelectForm fn新窗口(string 种类)
+        {
+            return 种类 == "班级" ? new Select班级() : 种类 == "专业" ? (DataSelectForm)new Select专业() : new Select收费类别();
         }
 
         [Fact]
@@ -74,6 +85,61 @@ namespace EVLALIO.Tests
             Assert.Equal(DialogResult.OK, 窗口.DialogResult);
             Assert.Equal("0101", 窗口.SelectKey);
             Assert.Equal("信息系", 窗口.SelectKeyText);
+        }
+
+        [Theory, InlineData("班级"), InlineData("专业"), InlineData("收费类别")]
+        public void 没有查询码打开时表格为空_搜索框中的引号百分号方括号按字面匹配(string 种类)
+        {
+            DataSelectForm 窗口 = fn新窗口(种类);
+            窗口.Show();
+            Assert.Empty(fn显示的编码(窗口));
+            foreach (string 框 in new[] { "txt名称", "txt查询码" })
+            {
+                foreach (string 字符 in new[] { "'", "%", "[" })
+                {
+                    fn控件<TextBox>(窗口, "txt名称").Text = "";
+                    fn控件<TextBox>(窗口, "txt查询码").Text = "";
+                    fn控件<TextBox>(窗口, 框).Text = 字符;
+                    fn控件<Button>(窗口, "btn查询").PerformClick();
+                    Assert.Equal(new[] { 特殊行[种类] }, fn显示的编码(窗口));
+                }
+            }
+            Assert.Empty(this.消息);
+        }
+
+        [Theory, InlineData("班级"), InlineData("专业"), InlineData("收费类别")]
+        public void 载入后的搜索只在内存中过滤_勾选自动过滤时输入即搜索(string 种类)
+        {
+            DataSelectForm 窗口 = fn新窗口(种类);
+            窗口.查询码 = "J";
+            窗口.Show();
+            Assert.NotEmpty(fn显示的编码(窗口));
+            string 表 = "XF" + 种类;
+            fn执行("INSERT INTO " + 表 + " (" + 窗口.KeyFieldName + ", " + 窗口.KeyTextFieldName + ", 查询码) VALUES (@p0, @p0, @p0)", "NEW");
+            try
+            {
+                TextBox txt查询码 = fn控件<TextBox>(窗口, "txt查询码");
+                txt查询码.Text = "NEW";
+                Assert.Empty(fn显示的编码(窗口));
+                fn控件<CheckBox>(窗口, "chk自动过滤").Checked = false;
+                txt查询码.Text = "J";
+                Assert.Empty(fn显示的编码(窗口));
+            }
+            finally
+            {
+                fn执行("DELETE FROM " + 表 + " WHERE " + 窗口.KeyFieldName + " = @p0", "NEW");
+            }
+        }
+
+        [Fact]
+        public void 班级的部门编码改变后重新载入()
+        {
+            Select班级 窗口 = new Select班级 { 部门编码 = "0101", 查询码 = "1" };
+            窗口.Show();
+            Assert.Equal(new[] { "B01" }, fn显示的编码(窗口));
+            窗口.部门编码 = "0102";
+            fn控件<Button>(窗口, "btn查询").PerformClick();
+            Assert.Equal(new[] { "B04" }, fn显示的编码(窗口));
         }
     }
 }
