@@ -70,8 +70,9 @@ namespace EVLALIO.Example
             decimal 应收合计 = 0;
             foreach (string 项 in 应收金额)
             {
-                decimal 值 = decimal.Parse(项.Split('=')[1]);
-                dr应收[项.Split('=')[0]] = 值;
+                string[] 字段和金额 = 项.Split('=');
+                decimal 值 = decimal.Parse(字段和金额[1]);
+                dr应收[字段和金额[0]] = 值;
                 应收合计 += 值;
             }
             dr应收["应收合计"] = 应收合计;

@@ -60,9 +60,8 @@ namespace EVLALIO.Tests
             {
                 return;
             }
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["EVLALIO"].ConnectionString))
+            using (NpgsqlConnection conn = fn打开连接())
             {
-                conn.Open();
                 foreach (string[] 表 in 数据)
                 {
                     using (NpgsqlCommand cmd = new NpgsqlCommand("TRUNCATE " + 表[0].Split(' ')[0], conn))
@@ -86,16 +85,25 @@ namespace EVLALIO.Tests
         /// </summary>
         protected static void fn执行(string sql, params object[] 值)
         {
-            using (NpgsqlConnection conn = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["EVLALIO"].ConnectionString))
+            using (NpgsqlConnection conn = fn打开连接())
             using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
             {
                 for (int i = 0; i < 值.Length; i++)
                 {
                     cmd.Parameters.AddWithValue("p" + i, 值[i]);
                 }
-                conn.Open();
                 cmd.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// 按程序设置 EVLALIO 打开数据库连接
+        /// </summary>
+        private static NpgsqlConnection fn打开连接()
+        {
+            NpgsqlConnection conn = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["EVLALIO"].ConnectionString);
+            conn.Open();
+            return conn;
         }
 
         /// <summary>
