@@ -14,7 +14,7 @@ namespace EVLALIO.Common
 
         public DataXF用户部门树()
         {
-            this.XF用户部门树 = this.Tables.Add("XF用户部门树");
+            this.XF用户部门树 = this.Tables.Add("用户部门树");
             DataColumn col部门编码 = this.XF用户部门树.Columns.Add("部门编码");
             this.XF用户部门树.Columns.Add("部门名称");
             this.XF用户部门树.Columns.Add("级别", typeof(int));
