@@ -23,15 +23,16 @@ namespace EVLALIO.WinSys
         public  ItemSettingAgent()
         {
             #region 生成数据集XF收费项目
-            // The fee-item dataset is loaded from the database only on the first construction;
-            // later instances reuse the cached rows, so changes made after that are not seen.
+            // The fee-item dataset is loaded from the database only on the first construction that
+            // succeeds; later instances reuse the cached rows, so changes made after that are not seen.
             if(dsXF收费项目 ==null)
             {
-                dsXF收费项目 = new EVLALIO.Common.DataXF收费项目();
+                EVLALIO.Common.DataXF收费项目 ds = new EVLALIO.Common.DataXF收费项目();
                 using (XF.DataAccess.daXF收费项目 dax = new XF.DataAccess.daXF收费项目())
                 {
-                    dax.fn查询XF收费项目(dsXF收费项目, false, "", false, "", false, "", false, 0);
+                    dax.fn查询XF收费项目(ds, false, "", false, "", false, "", false, 0);
                 }
+                dsXF收费项目 = ds;
             }
             #endregion
 

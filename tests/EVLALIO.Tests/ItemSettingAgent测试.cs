@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EVLALIO.Common;
 using EVLALIO.WinSys;
@@ -112,6 +113,27 @@ namespace EVLALIO.Tests
             Assert.Equal(new object[] { 1000m, 500m, 200m, System.DBNull.Value, System.DBNull.Value }, fn项目(dr收款));
             Assert.Equal(1700m, dr收款["合计"]);
             Assert.Equal(700m, dr应收["欠费"]);
+        }
+
+        [Fact]
+        public void 收费项目第一次载入失败时_下次构造重新载入()
+        {
+            foreach (string 字段 in new[] { "dsXF收费项目", "arrStr收费项目" })
+            {
+                typeof(ItemSettingAgent).GetField(字段, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+            fn执行("ALTER TABLE XF收费项目 RENAME TO XF收费项目暂存");
+            try
+            {
+                Assert.ThrowsAny<System.Exception>(() => new ItemSettingAgent());
+            }
+            finally
+            {
+                fn执行("ALTER TABLE XF收费项目暂存 RENAME TO XF收费项目");
+            }
+            DataRow dr新实收 = new DataXF实收费用().XF实收费用.NewRow();
+            new ItemSettingAgent().fn设置实收费用(fn应收(1000, 500), new DataXF实收费用(), dr新实收, 800);
+            Assert.Equal(800m, dr新实收["合计"]);
         }
 
         [Fact]
