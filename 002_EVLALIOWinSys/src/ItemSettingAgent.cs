@@ -127,6 +127,12 @@ namespace EVLALIO.WinSys
             }
             #endregion
 
+            // An updated record keeps no amounts from before, so its items add up to 合计.
+            for (int j = 0; j < arrStr收费项目.Length; j++)
+            {
+                dr新实收[arrStr收费项目[j]] = System.DBNull.Value;
+            }
+
             // A positive amount is a payment spread over items in deduction order; zero or
             // negative is a refund taken back from the last item first.
             if (金额 > 0)

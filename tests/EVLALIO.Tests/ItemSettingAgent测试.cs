@@ -93,6 +93,16 @@ namespace EVLALIO.Tests
         }
 
         [Fact]
+        public void 更新实收记录时_这次没有分到的项目不留以前的金额()
+        {
+            DataRow dr应收 = fn应收(1000, 500, 200);
+            DataRow dr实收 = this.fn收款(dr应收, new DataXF实收费用(), 800);
+            this.agent.fn设置实收费用(dr应收, new DataXF实收费用(), dr实收, 500);
+            Assert.Equal(new object[] { System.DBNull.Value, 500m, System.DBNull.Value, System.DBNull.Value, System.DBNull.Value }, fn项目(dr实收));
+            Assert.Equal(500m, dr实收["合计"]);
+        }
+
+        [Fact]
         public void 收款跳过应收为空和已付清的项目_计入以前的实收()
         {
             DataRow dr应收 = fn应收(1000, null, 200);
