@@ -30,39 +30,37 @@ namespace EVLALIO.WinSys {
         if (dsXF收费类别.XF收费类别.Rows.Count == 0) {
           // The database is queried only while the table is empty. Later searches filter the rows
           // already loaded, so QueryData clears the table to refetch.
-          using (var v = new daXF收费类别()) {
-            v.fn查询XF收费类别(dsXF收费类别, false, 编码.Trim(), false, 名称.Trim(), false, 查询码.Trim(), false, 0);
+          using (var da = new daXF收费类别()) {
+            da.fn查询XF收费类别(dsXF收费类别, false, 编码.Trim(), false, 名称.Trim(), false, 查询码.Trim(), false, 0);
           }
         }
         //显示数据
         var dv = new DataView(dsXF收费类别.XF收费类别);
-        {
-          var v = new System.Text.StringBuilder();
+        var strb = new System.Text.StringBuilder();
 
-          //编码
-          v.Append(" 1=1 ");
-          // The code must match exactly, while name and lookup code match any substring. Quotes
-          // are doubled, and in LIKE the wildcards and brackets are escaped, so input such as O'x
-          // or 5% stays a literal inside the filter.
-          if (编码 != "") v.Append(" AND 收费类别编码 = '" + 编码.Trim().Replace("'", "''") + "'");
+        //编码
+        strb.Append(" 1=1 ");
+        // The code must match exactly, while name and lookup code match any substring. Quotes
+        // are doubled, and in LIKE the wildcards and brackets are escaped, so input such as O'x
+        // or 5% stays a literal inside the filter.
+        if (编码 != "") strb.Append(" AND 收费类别编码 = '" + 编码.Trim().Replace("'", "''") + "'");
 
-          //名称
-          if (名称 != "") v.Append(" AND 收费类别名称 LIKE '%" + Select专业.fn转义过滤值(名称.Trim(), true) + "%'");
+        //名称
+        if (名称 != "") strb.Append(" AND 收费类别名称 LIKE '%" + Select专业.fn转义过滤值(名称.Trim(), true) + "%'");
 
-          //查询码
-          if (查询码 != "") v.Append(" AND 查询码 LIKE '%" + Select专业.fn转义过滤值(查询码.Trim(), true) + "%'");
+        //查询码
+        if (查询码 != "") strb.Append(" AND 查询码 LIKE '%" + Select专业.fn转义过滤值(查询码.Trim(), true) + "%'");
 
-          //设置数据绑定
-          this.dataSource.DataMember = "";
-          // Binds directly to the filtered view, so DataMember is cleared first.
-          this.dataSource.DataSource = dv;
+        //设置数据绑定
+        this.dataSource.DataMember = "";
+        // Binds directly to the filtered view, so DataMember is cleared first.
+        this.dataSource.DataSource = dv;
 
-          //设置查询条件
-          // Set after binding, because Mono's BindingSource clears the filter of a view it is given.
-          dv.RowFilter = v.ToString();
-        }
-      } catch (Exception v) {
-        throw Pub.ExceptionPolicy.ProcessUnhandledException(v);
+        //设置查询条件
+        // Set after binding, because Mono's BindingSource clears the filter of a view it is given.
+        dv.RowFilter = strb.ToString();
+      } catch (Exception ex) {
+        throw Pub.ExceptionPolicy.ProcessUnhandledException(ex);
       }
     }
 
@@ -90,8 +88,8 @@ namespace EVLALIO.WinSys {
         // Double-clicks on the row header or the column header are ignored. Only clicks on the
         // cell area select a row.
         if (e.X > dte收费类别.RowHeadersWidth + 2 && e.Y > dte收费类别.ColumnHeadersHeight + 2) fn选择();
-      } catch (Exception v) {
-        Pub.WinForm.Msg.Warning("双击鼠标选择数据：\r\n    " + Pub.ExceptionPolicy.ProcessUnhandledException(v).Message);
+      } catch (Exception ex) {
+        Pub.WinForm.Msg.Warning("双击鼠标选择数据：\r\n    " + Pub.ExceptionPolicy.ProcessUnhandledException(ex).Message);
       }
     }
 
@@ -103,24 +101,24 @@ namespace EVLALIO.WinSys {
     private void btn查询_Click(object sender, EventArgs e) {
       try {
         fn查询(txt编码.Text, txt名称.Text, txt查询码.Text, true);
-      } catch (Exception v) {
-        Pub.WinForm.Msg.Warning("查询数据：\r\n    " + Pub.ExceptionPolicy.ProcessUnhandledException(v).Message);
+      } catch (Exception ex) {
+        Pub.WinForm.Msg.Warning("查询数据：\r\n    " + Pub.ExceptionPolicy.ProcessUnhandledException(ex).Message);
       }
     }
 
     private void btn确定_Click(object sender, EventArgs e) {
       try {
         fn选择();
-      } catch (Exception v) {
-        Pub.WinForm.Msg.Warning("单击确定按钮选择数据：\r\n    " + Pub.ExceptionPolicy.ProcessUnhandledException(v).Message);
+      } catch (Exception ex) {
+        Pub.WinForm.Msg.Warning("单击确定按钮选择数据：\r\n    " + Pub.ExceptionPolicy.ProcessUnhandledException(ex).Message);
       }
     }
 
     private void btn取消_Click(object sender, EventArgs e) {
       try {
         fn取消();
-      } catch (Exception v) {
-        Pub.WinForm.Msg.Warning("取消选择：\r\n    " + Pub.ExceptionPolicy.ProcessUnhandledException(v).Message);
+      } catch (Exception ex) {
+        Pub.WinForm.Msg.Warning("取消选择：\r\n    " + Pub.ExceptionPolicy.ProcessUnhandledException(ex).Message);
       }
     }
 
